@@ -1,0 +1,31 @@
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace Sellerix.DIExtensions.Tests
+{
+	public interface IMarker { }
+	public interface IFoo : IMarker { }
+	public abstract class Base : IMarker { }
+	public class Foo : Base, IFoo { }
+
+	public class DIExtensionsTests
+	{
+		[Fact]
+		public void RegistersLoadedClassesUnderTheirInterface()
+		{
+			var services = new ServiceCollection();
+			services.RegisterAllByInterface<IMarker>(services.AddTransient);
+			var descriptor = Assert.Single(services);
+			Assert.Equal(typeof(IFoo), descriptor.ServiceType);
+			Assert.Equal(typeof(Foo), descriptor.ImplementationType);
+		}
+
+		[Fact]
+		public void RegistersTheGivenTypes()
+		{
+			var services = new ServiceCollection();
+			services.RegisterAllByInterface<IMarker>(() => new[] { typeof(Foo) }, (i, t) => services.AddScoped(i, t));
+			Assert.IsType<Foo>(services.BuildServiceProvider().GetService<IFoo>());
+		}
+	}
+}
