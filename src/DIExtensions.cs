@@ -34,7 +34,7 @@ namespace Sellerix.DIExtensions
 				var @interface = type.GetInterface("I" + type.Name);
 				// Registrations happen in the order the types are enumerated, and registerFunc's
 				// returned collection is ignored.
-				registerFunc.Invoke(@interface, type);
+				if (@interface != null) registerFunc.Invoke(@interface, type);
 			}
 		}
 	}

@@ -4,7 +4,7 @@ using Xunit;
 namespace Sellerix.DIExtensions.Tests
 {
 	public interface IMarker { }
-	public interface IFoo : IMarker { }
+	public interface IFoo { }
 	public abstract class Base : IMarker { }
 	public class Foo : Base, IFoo { }
 
@@ -24,7 +24,7 @@ namespace Sellerix.DIExtensions.Tests
 		public void RegistersTheGivenTypes()
 		{
 			var services = new ServiceCollection();
-			services.RegisterAllByInterface<IMarker>(() => new[] { typeof(Foo) }, (i, t) => services.AddScoped(i, t));
+			services.RegisterAllByInterface<IMarker>(() => new[] { typeof(Base), typeof(Foo) }, services.AddScoped);
 			Assert.IsType<Foo>(services.BuildServiceProvider().GetService<IFoo>());
 		}
 	}
